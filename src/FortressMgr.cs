@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FortressMgr : MonoBehaviour
+{
+    public int maxWorkers;
+}

@@ -1,0 +1,4 @@
+public class PlayerFeature
+{
+    public bool unlocked;
+}
