@@ -221,6 +221,12 @@ public class HeaderMgr : MonoBehaviour
         ShowFactionOnHeader();
         // Restores the tab the player last locked, which may be a standard tab or a special one.
         ShowTab(GM.player.settings.lockedHeaderTab);
+        if (!mullets)
+        {
+            // ShowTab shows a standard container for a standard tab, so the mullets lock hides both here.
+            stdResContainer1.gameObject.SetActive(false);
+            stdResContainer2.gameObject.SetActive(false);
+        }
     }
     /// <summary>
     /// Shows the rotation control again and returns to the locked tab, undoing

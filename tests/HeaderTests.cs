@@ -38,6 +38,8 @@ public class HeaderTests
         Assert.False(locked.particleContainer.gameObject.activeSelf);
         Assert.False(locked.workerContainer.gameObject.activeSelf);
         Assert.False(locked.rotationBox.gameObject.activeSelf);
+        Assert.False(locked.stdResContainer1.gameObject.activeSelf);
+        Assert.False(locked.stdResContainer2.gameObject.activeSelf);
 
         Player diving = NewPlayer(Unlocks.mullets);
         diving.settings.lockedHeaderTab = 10;
