@@ -301,7 +301,7 @@ public class HeaderMgr : MonoBehaviour
             selectedTab = 0;
         }
         GM.player.settings.SetLockedHeaderTab(selectedTab);
-        ShowTab(selectedTab); ;
+        ShowTab(selectedTab);
     }
     /// <summary>
     /// currentTab is updated only at the end, because each branch needs the tab being left to
