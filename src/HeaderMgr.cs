@@ -241,10 +241,10 @@ public class HeaderMgr : MonoBehaviour
     /// Hides the rotation control while a special panel (9..11) is shown, so ManualRotate is not
     /// offered during it.
     /// </summary>
-    public void InitiateSpecialRotation(int speicalId)
+    public void InitiateSpecialRotation(int specialId)
     {
         CustomFunctions.HideObject(rotationBox.gameObject, .5f, GM.player.settings.IsEnabled(SettingType.leanTween));
-        ShowTab(speicalId);
+        ShowTab(specialId);
     }
     /// <summary>
     /// Any standard tab hides both containers, because it is not tracked which of the two is
